@@ -2,7 +2,7 @@ namespace BelteLin.DbContext.Router;
 
 public class DbContextRouterOption
 {
-    public String base_address { get; set; } = null!;
+    public string base_address { get; set; } = null!;
 
     /// <summary>
     /// Defaults to Redis database 14 when configuration leaves this unset.
